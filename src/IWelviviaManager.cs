@@ -1,0 +1,10 @@
+using System.Threading.Tasks;
+using Unibase.Core.Controllers;
+
+namespace Welvivia.Managers
+{
+    public interface IWelviviaManager
+    {
+        Task<ActionResponse> Get(ActionRequest request);
+    }
+}
