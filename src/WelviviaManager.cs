@@ -20,7 +20,7 @@ namespace Welvivia.Managers
             // BuildResponse throws.
             var response = new ActionResponse();
 
-            ExpandoObject Obj = new ExpandoObject();
+            ExpandoObject data = new ExpandoObject();
 
             try
             {
@@ -49,10 +49,10 @@ namespace Welvivia.Managers
 
                 // TryAdd keeps the first value when a key already exists, so a repeated key is
                 // ignored rather than throwing.
-                Obj.TryAdd("key1", "value1");
-                Obj.TryAdd("key2", "value2");
+                data.TryAdd("key1", "value1");
+                data.TryAdd("key2", "value2");
 
-                response = await Platform.Service.BuildResponse(Obj, request.Properties.IsDivergent);
+                response = await Platform.Service.BuildResponse(data, request.Properties.IsDivergent);
 
             }
             catch (Exception exe)
